@@ -1,0 +1,6 @@
+namespace Vouchers
+{
+    public abstract partial class Product: ProductBase
+    {
+    }
+}

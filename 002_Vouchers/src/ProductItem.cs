@@ -1,0 +1,16 @@
+namespace Vouchers
+{
+    public class ProductItem:Product
+    {
+        private int _itemCount;
+
+        /// <summary>
+        /// Has no bounds check, so zero or negative counts go straight into the Checkout sum.
+        /// </summary>
+        public int ItemCount
+        {
+            get { return _itemCount; }
+            set { _itemCount = value; }
+        }
+    }
+}
