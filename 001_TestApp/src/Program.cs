@@ -13,8 +13,8 @@ namespace TestApp
 
             // The threshold of 70 is set only on the post-tax voucher; the pre-tax voucher has
             // none, so only the post-tax one can fail a threshold check.
-            vouchers.Add(new Voucher() { VoucherDiscount = 5, VoucherTreshold = 70, VoucherType = VoucherType.POST_TAX_PAYMENT });
-            vouchers.Add(new Voucher() { VoucherDiscount = 5, VoucherType = VoucherType.PRE_TAX_PAYMENT });
+            vouchers.Add(new Voucher() { VoucherDiscount = 5, VoucherTreshold = 70, VoucherType = VoucherType.Discountvouchers });
+            vouchers.Add(new Voucher() { VoucherDiscount = 5, VoucherType = VoucherType.Giftvouchers });
 
             // Passed by ref to ApplyVouchers, which fills it; it stays empty when every voucher
             // applies.

@@ -12,5 +12,10 @@ namespace Vouchers
             get { return _itemCount; }
             set { _itemCount = value; }
         }
+
+        public override bool ValidateProduct()
+        {
+            return !string.IsNullOrEmpty(this.ProductName) && this.ProductPrice >= 0 && this.ItemCount > 0;
+        }
     }
 }

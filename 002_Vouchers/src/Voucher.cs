@@ -1,7 +1,13 @@
+using System;
+
 namespace Vouchers
 {
     public partial class Voucher: VoucherBase
     {
+        public override bool ValidateVoucher()
+        {
+            return this.VoucherDiscount > 0 && Enum.IsDefined(typeof(VoucherType), this.VoucherType);
+        }
     }
 
     /// <summary>
