@@ -28,10 +28,10 @@ namespace Vouchers
 
         public override void ChangeCurrency(BasketCurrency iso)
         {
+            this.Total = 0;
             foreach (ProductItem i in ProductList)
             {
-                // Adds the converted line totals onto the existing Total instead of replacing it,
-                // so the result depends on whether Checkout ran first.
+                // Total is rebuilt from the converted line totals, whether or not Checkout ran first.
                 this.Total += DAO.Dao.GetCurrencyRate(i.ProductPrice * i.ItemCount, iso);
             }
         }

@@ -52,6 +52,11 @@ namespace Vouchers.Tests
             basket.ChangeCurrency(BasketCurrency.US);
 
             Assert.Equal(70 * 1.22, basket.Total, 2);
+
+            Basket checkedOut = NewBasket();
+            checkedOut.Checkout();
+            checkedOut.ChangeCurrency(BasketCurrency.US);
+            Assert.Equal(70 * 1.22, checkedOut.Total, 2);
         }
     }
 }
