@@ -9,8 +9,8 @@ namespace Vouchers.DAO
         {
             //For simplification, the service is returning absolute value, disregarding the iso param...
 
-            double i = 1.22; //Dummy service returning the rate
-            return baseGBPrice * i;
+            double rate = 1.22; //Dummy service returning the rate
+            return baseGBPrice * rate;
         }
     }
 }
